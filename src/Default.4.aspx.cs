@@ -1,0 +1,4 @@
+using System.Web.UI;
+
+public partial class Administration_Default : Page {
+}
