@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="Administration_RedirectTypes_Default" MasterPageFile="~/Administration/MasterPage.master" Title="Redirect Types" StyleSheetTheme="NemesisAdministration" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="Administration_RedirectTypes_Default" MasterPageFile="~/Administration/MasterPage.master" Title="Redirect Types" StyleSheetTheme="NemesisAdministration" %>
 
 <%@ Register Assembly="Altairis.Web.UI" Namespace="Altairis.Web.UI.WebControls" TagPrefix="altairis" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="CPHMain" runat="Server">

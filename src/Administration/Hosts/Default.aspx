@@ -1,4 +1,4 @@
-<%@ Page Title="Host Names" Language="C#" MasterPageFile="~/Administration/MasterPage.master" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="Administration_Hosts_Default" StylesheetTheme="NemesisAdministration" %>
+<%@ Page Title="Host Names" Language="C#" MasterPageFile="~/Administration/MasterPage.master" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="Administration_Hosts_Default" StylesheetTheme="NemesisAdministration" %>
 <%@ Register Assembly="Altairis.Web.UI" Namespace="Altairis.Web.UI.WebControls" TagPrefix="altairis" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="CPHMain" runat="Server">
     <asp:ListView ID="ListView1" runat="server" DataSourceID="LinqDataSource1">

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class Administration_Default : System.Web.UI.Page
+public partial class Administration_Default : System.Web.UI.Page
 {
     /// <summary>
     /// ListView1 shows the records that LinqDataSource1 supplies; binding happens in markup, not

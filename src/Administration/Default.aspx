@@ -1,4 +1,4 @@
-<%@ Page Title="Redirect entries" Language="C#" MasterPageFile="~/Administration/MasterPage.master" StyleSheetTheme="NemesisAdministration" AutoEventWireup="true" CodeFile="Default.aspx.cs" Inherits="Administration_Default" %>
+<%@ Page Title="Redirect entries" Language="C#" MasterPageFile="~/Administration/MasterPage.master" StyleSheetTheme="NemesisAdministration" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="Administration_Default" %>
 <%@ Register Assembly="Altairis.Web.UI" Namespace="Altairis.Web.UI.WebControls" TagPrefix="altairis" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="CPHMain" runat="Server">

@@ -9,11 +9,7 @@ using Altairis.Web.UI.WebControls;
 /// <summary>
 /// Page for editing one redirect rule; the form is hidden when the signed-in user owns no hosts.
 /// </summary>
-public class Administration_Detail : Page {
-    protected AutoModeFormView AutoModeFormView1;
-    protected LinqDataSource LinqDataSource1;
-    protected Literal LiteralNoHosts;
-
+public partial class Administration_Detail : Page {
     protected DefaultProfile Profile {
         get { return (DefaultProfile)this.Context.Profile; }
     }

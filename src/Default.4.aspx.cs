@@ -1,4 +1,0 @@
-using System.Web.UI;
-
-public partial class Administration_Default : Page {
-}
