@@ -19,9 +19,9 @@ public class SwitchboardOperatorModule : IHttpModule {
 
         // Compute key
         var key = app.Request.AppRelativeCurrentExecutionFilePath.ToLower();
-        // Drops the leading "~" and any trailing slash, so "~/Foo/" becomes "/foo" and matches the
-        // stored LocalPath.
-        key = key.Substring(1).TrimEnd('/');
+        // Drops the leading "~" and normalises the rest as the stored LocalPath is, so "~/Foo/"
+        // becomes "/foo" and "~/" becomes "/".
+        key = Entry.NormalizeLocalPath(key.Substring(1));
 
         // Skip resources
         if (key.StartsWith("/app_") || key.StartsWith("/administration") || key.EndsWith(".axd")) {

@@ -975,7 +975,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.LinqDataSource @__BuildControlLinqDataSource1() {
             System.Web.UI.WebControls.LinqDataSource @__ctrl;
-            @__ctrl = new System.Web.UI.WebControls.LinqDataSource();
+            @__ctrl = new Stubs.LinqDataSource();
             this.LinqDataSource1 = @__ctrl;
             @__ctrl.TemplateControl = this;
             @__ctrl.ID = "LinqDataSource1";
