@@ -3,6 +3,8 @@
 // an icon is a blank placeholder element.
 using System;
 using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Security;
@@ -12,12 +14,25 @@ using System.Web.UI.WebControls;
 namespace Altairis.Web.UI.WebControls {
 
     /// <summary>Icon names the pages use; other icons are given by number.</summary>
+    [TypeConverter(typeof(IconTypeConverter))]
     public enum IconType {
         BallBlue = 1,
         Bullet_ball_glass_red = 2,
         LinkAdd = 3,
         LinkEdit = 4,
         Cross = 5
+    }
+
+    /// <summary>
+    /// Lets markup give an icon by number: the page compiler then converts the text when the page
+    /// runs instead of naming an enum member.
+    /// </summary>
+    public class IconTypeConverter : EnumConverter {
+        public IconTypeConverter() : base(typeof(IconType)) { }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) {
+            return destinationType != typeof(InstanceDescriptor) && base.CanConvertTo(context, destinationType);
+        }
     }
 
     internal static class Icon {
