@@ -17,9 +17,9 @@ namespace AjaxControlToolkit {
 
         protected override void OnPreRender(System.EventArgs e) {
             base.OnPreRender(e);
-            var target = this.NamingContainer.FindControl(this.TargetControlID) as WebControl;
+            var target = this.NamingContainer.FindControl(this.TargetControlID) as LinkButton;
             if (this.Enabled && target != null) {
-                target.Attributes["onclick"] = "if (!confirm('" + this.ConfirmText.Replace("\\", "\\\\").Replace("'", "\\'") + "')) return false;";
+                target.OnClientClick = "if (!confirm('" + this.ConfirmText.Replace("\\", "\\\\").Replace("'", "\\'") + "')) return false;";
             }
         }
     }

@@ -77,6 +77,7 @@ public class Administration_Users_Detail : System.Web.UI.Page {
         if (!this.IsValid) return;
         user.Email = this.TextBoxEmail.Text;
         user.Comment = this.TextBoxFullName.Text;
+        user.IsApproved = this.CheckBoxEnabled.Checked;
         Membership.UpdateUser(user);
         // An empty password box leaves the password unchanged.
         if (!string.IsNullOrEmpty(this.TextBoxPassword.Text)) {
