@@ -96,7 +96,7 @@ namespace Stubs {
             return query.Cast<object>().Single();
         }
 
-        /// <summary>Sets the row's properties from the form's values; an empty string is null.</summary>
+        /// <summary>Sets the row's properties from the form's values; empty text is null for other types than string.</summary>
         private static void SetProperties(object row, IDictionary values) {
             var properties = TypeDescriptor.GetProperties(row);
             foreach (DictionaryEntry value in values) {
@@ -107,7 +107,7 @@ namespace Stubs {
 
         private static object ConvertValue(object value, Type type) {
             var text = value as string;
-            if (text == null || type == typeof(string)) return text == string.Empty ? null : value;
+            if (text == null || type == typeof(string)) return value;
             return text.Length == 0 ? null : TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
         }
     }
