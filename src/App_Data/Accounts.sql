@@ -3,7 +3,7 @@
 -- the machineKey validation key of web.config.
 CREATE TABLE Users (
     pId CHAR(36) NOT NULL PRIMARY KEY,
-    Username VARCHAR(255) NOT NULL COLLATE NOCASE,
+    Username VARCHAR(255) NOT NULL,
     ApplicationName VARCHAR(255) NOT NULL,
     Email VARCHAR(128),
     Comment VARCHAR(128),

@@ -61,7 +61,7 @@ namespace System.Data.SqlServerCe {
 
         public override string DataSource { get { return inner.DataSource; } }
 
-        public override string ServerVersion { get { return "3.5.8080.0"; } }
+        public override string ServerVersion { get { return inner.ServerVersion; } }
 
         public override ConnectionState State { get { return inner.State; } }
 
