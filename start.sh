@@ -27,6 +27,8 @@ http {
     server {
         listen 127.0.0.1:$PORT;
         root $SITE_ROOT;
+        # The databases are never served, as under IIS.
+        location ~* ^/app_data/ { return 404; }
         location / {
             fastcgi_pass unix:$RUN/fastcgi.sock;
             fastcgi_param QUERY_STRING \$query_string;
