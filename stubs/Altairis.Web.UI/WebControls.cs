@@ -36,8 +36,10 @@ namespace Altairis.Web.UI.WebControls {
     }
 
     internal static class Icon {
-        public static void Render(HtmlTextWriter writer, IconType icon) {
+        /// <summary>Renders the icon, then the text, or the alternate text where there is none.</summary>
+        public static void Render(HtmlTextWriter writer, IconType icon, string text, string alternateText) {
             writer.Write("<span class=\"icon icon-{0}\"></span>", (int)icon);
+            writer.Write(string.IsNullOrEmpty(text) ? HttpUtility.HtmlEncode(alternateText) : text);
         }
     }
 
@@ -47,8 +49,7 @@ namespace Altairis.Web.UI.WebControls {
         public string AlternateText { get; set; }
 
         protected override void RenderContents(HtmlTextWriter writer) {
-            WebControls.Icon.Render(writer, this.Icon);
-            writer.Write(string.IsNullOrEmpty(this.Text) ? HttpUtility.HtmlEncode(this.AlternateText) : this.Text);
+            WebControls.Icon.Render(writer, this.Icon, this.Text, this.AlternateText);
         }
     }
 
@@ -63,8 +64,7 @@ namespace Altairis.Web.UI.WebControls {
         }
 
         protected override void RenderContents(HtmlTextWriter writer) {
-            WebControls.Icon.Render(writer, this.Icon);
-            writer.Write(string.IsNullOrEmpty(this.Text) ? HttpUtility.HtmlEncode(this.AlternateText) : this.Text);
+            WebControls.Icon.Render(writer, this.Icon, this.Text, this.AlternateText);
         }
     }
 

@@ -15,25 +15,11 @@ namespace System.Data.SqlServerCe {
         public override DbConnection CreateConnection() {
             return new SqlCeConnection();
         }
-
-        public override DbCommand CreateCommand() {
-            return new SqlCeCommand(new SqliteCommand(), null);
-        }
-
-        public override DbParameter CreateParameter() {
-            return new SqliteParameter();
-        }
     }
 
     public sealed class SqlCeConnection : DbConnection {
         private readonly SqliteConnection inner = new SqliteConnection();
         private string connectionString;
-
-        public SqlCeConnection() { }
-
-        public SqlCeConnection(string connectionString) {
-            this.ConnectionString = connectionString;
-        }
 
         internal SqliteConnection Inner { get { return inner; } }
 
