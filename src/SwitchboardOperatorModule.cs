@@ -50,12 +50,12 @@ public class SwitchboardOperatorModule : IHttpModule {
                 app.Response.StatusCode = redir.RedirectType.StatusCode;
                 app.Response.StatusDescription = redir.RedirectType.StatusDescription;
                 if (redir.RedirectType.UseLocationHeader) app.Response.AppendHeader("Location", redir.RedirectLocation);
-                // The stored body is a format string: {0} location, {1} request URL, {2} status
-                // code, {3} description.
+                // The stored body is a format string: {0} location, {1} request URL (HTML-encoded),
+                // {2} status code, {3} description.
                 app.Response.Output.Write(
                     redir.RedirectType.ResponseBody,
                     redir.RedirectLocation,
-                    app.Request.Url,
+                    HttpUtility.HtmlEncode(app.Request.Url.ToString()),
                     redir.RedirectType.StatusCode,
                     redir.RedirectType.StatusDescription);
             }

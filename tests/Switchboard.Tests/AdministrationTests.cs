@@ -177,6 +177,10 @@ public class AdministrationTests {
         Assert.EndsWith("/Administration/Default.aspx", site.SignIn("edit12", "Edit-pass12b").Url);
         Assert.Contains("mailto:changed12@example.test", browser.Html);
 
+        browser.Get("/Administration/Users/Detail.aspx?UserName=edit12").Submit("ButtonSubmit", Values("TextBoxPassword", "short"));
+        Assert.Contains("InvalidPassword", browser.Html);
+        Assert.EndsWith("/Administration/Default.aspx", site.SignIn("edit12", "Edit-pass12b").Url);
+
         browser.Get("/Administration/Users/Detail.aspx?UserName=edit12").Submit("ButtonSubmit", Values("CheckBoxEnabled", null));
         Assert.Contains("/Administration/SignIn.aspx", site.SignIn("edit12", "Edit-pass12b").Url);
 

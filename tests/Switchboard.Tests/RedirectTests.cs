@@ -19,6 +19,7 @@ public class RedirectTests {
         Assert.Equal("Moved to http://example.org/docs/ from http://go.example.test:" + site.Port + "/Docs/ (301 Moved Permanently)", browser.Html);
 
         Assert.Equal("http://example.org/", browser.Get("/", "go.example.test", false).Headers["Location"]);
+        Assert.EndsWith("/docs?q=&lt;b&gt;x (301 Moved Permanently)", browser.Get("/docs?q=<b>x", "go.example.test", false).Html);
 
         browser.Get("/old", "go.example.test", false);
         Assert.Equal(410, browser.Status);

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Profile;
 using System.Web.Security;
@@ -75,6 +77,14 @@ public class Administration_Users_Detail : System.Web.UI.Page {
     /// </summary>
     protected void ButtonSubmit_Click(object sender, EventArgs e) {
         if (!this.IsValid) return;
+        // The typed password must pass the provider's rules before anything is saved, as the
+        // current password is reset before the typed one is set.
+        var password = this.TextBoxPassword.Text;
+        if (!string.IsNullOrEmpty(password) && (password.Length < Membership.MinRequiredPasswordLength || password.Count(c => !char.IsLetterOrDigit(c)) < Membership.MinRequiredNonAlphanumericCharacters || (!string.IsNullOrEmpty(Membership.PasswordStrengthRegularExpression) && !Regex.IsMatch(password, Membership.PasswordStrengthRegularExpression)))) {
+            this.LiteralErrorMessage.Text = string.Format(this.LiteralErrorMessage.Text, MembershipCreateStatus.InvalidPassword);
+            this.MultiViewPage.SetActiveView(this.ViewMessage);
+            return;
+        }
         user.Email = this.TextBoxEmail.Text;
         user.Comment = this.TextBoxFullName.Text;
         user.IsApproved = this.CheckBoxEnabled.Checked;
