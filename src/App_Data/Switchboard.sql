@@ -1,8 +1,9 @@
 -- Redirect data (SQLite, behind the SQL Server Compact stand-in); the start command applies it
--- when Switchboard.sdf is missing.
+-- when Switchboard.sdf is missing. Host names compare without regard to case, as in SQL Server
+-- Compact.
 CREATE TABLE Hosts (
     HostId INTEGER PRIMARY KEY AUTOINCREMENT,
-    HostName VARCHAR(100) NOT NULL,
+    HostName VARCHAR(100) NOT NULL COLLATE NOCASE,
     UserName VARCHAR(100) NOT NULL,
     DateCreated DATETIME NOT NULL DEFAULT (datetime('now', 'localtime'))
 );

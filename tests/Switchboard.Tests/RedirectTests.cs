@@ -11,7 +11,7 @@ public class RedirectTests {
     [Fact]
     public void RegisteredHostAndPath_AnswerWithTheirRedirectType() {
         site.Sql("INSERT INTO RedirectTypes (RedirectTypeId, Title, StatusCode, StatusDescription, UseLocationHeader, ResponseBody) VALUES (901, 'Moved', 301, 'Moved Permanently', 1, 'Moved to {0} from {1} ({2} {3})'), (902, 'Gone', 410, 'Gone', 0, 'Gone from {1}');" +
-            "INSERT INTO Hosts (HostId, HostName, UserName) VALUES (901, 'go.example.test', 'nobody');" +
+            "INSERT INTO Hosts (HostId, HostName, UserName) VALUES (901, 'Go.Example.Test', 'nobody');" +
             "INSERT INTO Entries (HostId, LocalPath, RedirectTypeId, RedirectLocation) VALUES (901, '/', 901, 'http://example.org/'), (901, '/docs', 901, 'http://example.org/docs/'), (901, '/old', 902, 'http://example.org/old');");
         var browser = new Browser(site).Get("/Docs/", "go.example.test", false);
         Assert.Equal(301, browser.Status);
